@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace DiscordOverlayCSSGenerator
@@ -17,7 +16,7 @@ namespace DiscordOverlayCSSGenerator
             if (hex == null || !Regex.IsMatch(hex, "^#[0-9A-Fa-f]{6}\\z"))
                 return false;
 
-            color = Color.FromArgb(255, Color.FromArgb(int.Parse(hex.Substring(1), NumberStyles.AllowHexSpecifier)));
+            color = ColorTranslator.FromHtml(hex);
             return true;
         }
 

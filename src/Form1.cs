@@ -671,6 +671,9 @@ namespace DiscordOverlayCSSGenerator
 
         private bool FormImport(string filename)
         {
+            // Put back if the file fails midway, so no partly imported form is left to be saved.
+            FormEntity formEntityBefore = FormToEntity();
+
             try
             {
                 var jsonText = File.ReadAllText(filename);
@@ -693,6 +696,7 @@ namespace DiscordOverlayCSSGenerator
             }
             catch (Exception ex)
             {
+                EntityToForm(formEntityBefore);
                 MessageBox.Show("Unexpected error while importing config file :'(\n\n" + ex.Message, "Import", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1087,7 +1091,8 @@ namespace DiscordOverlayCSSGenerator
         {
             DataGridViewCell gridCell = dataGridViewUsers.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
-            // A cell emptied by the user has a null value, and nothing needs correcting then.
+            // A cell left empty without a change still holds null, and nothing needs correcting
+            // then. A cell emptied by the user is not null here, and is checked below.
             if (gridCell.Value == null)
                 return;
 

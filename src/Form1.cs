@@ -173,7 +173,7 @@ namespace DiscordOverlayCSSGenerator
             // speaking rule when they are not.
             if (isChosen || isNoRender)
             {
-                if (!isChosen && isNoRender != false)
+                if (!isChosen && isNoRender)
                 {
                     sCSSStaticSilent += "display: none; ";
                     sCSSStaticSpeaking += "display: inline; ";

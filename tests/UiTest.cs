@@ -23,6 +23,10 @@ public abstract class UiTest : IDisposable
         Directory.CreateDirectory(folder);
         SettingsFile = Path.Combine(folder, Path.GetFileName(Constants.INTERNAL_CONFIG_FILENAME));
         Constants.INTERNAL_CONFIG_FILENAME = SettingsFile;
+        // The file dialogs open here: under Mono, one whose start folder doesn't exist (no Desktop,
+        // then a last folder in ~/.mono/mwf_config that was since deleted) refused the path filled in
+        // below with a message box that nothing answered, and the run hung.
+        Constants.DIALOG_INITIAL_DIRECTORY = folder;
     }
 
     public void Dispose()
